@@ -331,3 +331,222 @@ namespace Com.Brivelia.Scrollgalleryview
 
     }
 }
+
+namespace Com.Brivelia.Scrollgalleryview
+{
+    /// <summary>
+    /// The gallery view. Its items, settings and listeners are given through GalleryBuilderImpl.
+    /// </summary>
+    [global::Android.Runtime.RegisterAttribute("com/brivelia/scrollgalleryview/ScrollGalleryView", DoNotGenerateAcw=true)]
+    public class ScrollGalleryView : global::Android.Widget.LinearLayout {
+
+        [global::Android.Runtime.Register ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageClickListener", "", "Com.Brivelia.Scrollgalleryview.ScrollGalleryView/IOnImageClickListenerInvoker")]
+        public interface IOnImageClickListener : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
+        {
+            [global::Android.Runtime.Register ("onClick", "(I)V", "GetOnClick_IHandler:Com.Brivelia.Scrollgalleryview.ScrollGalleryView/IOnImageClickListenerInvoker, ScrollGalleryView")]
+            void OnClick (int position);
+        }
+
+        /// <summary>
+        /// Wraps a Java object that implements OnImageClickListener.
+        /// </summary>
+        [global::Android.Runtime.Register ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageClickListener", DoNotGenerateAcw=true)]
+        internal class IOnImageClickListenerInvoker : global::Java.Lang.Object, IOnImageClickListener {
+
+            static readonly JniPeerMembers _members = new XAPeerMembers ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageClickListener", typeof (IOnImageClickListenerInvoker));
+
+            static IntPtr java_class_ref {
+                get { return _members.JniPeerType.PeerReference.Handle; }
+            }
+
+            public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+                get { return _members; }
+            }
+
+            protected override IntPtr ThresholdClass {
+                get { return class_ref; }
+            }
+
+            protected override global::System.Type ThresholdType {
+                get { return _members.ManagedPeerType; }
+            }
+
+            IntPtr class_ref;
+
+            static IntPtr Validate (IntPtr handle)
+            {
+                if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+                    throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+                            JNIEnv.GetClassNameFromInstance (handle), "com.brivelia.scrollgalleryview.ScrollGalleryView.OnImageClickListener"));
+                return handle;
+            }
+
+            protected override void Dispose (bool disposing)
+            {
+                if (this.class_ref != IntPtr.Zero)
+                    JNIEnv.DeleteGlobalRef (this.class_ref);
+                this.class_ref = IntPtr.Zero;
+                base.Dispose (disposing);
+            }
+
+            public IOnImageClickListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+            {
+                IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+                class_ref = JNIEnv.NewGlobalRef (local_ref);
+                JNIEnv.DeleteLocalRef (local_ref);
+            }
+
+            static Delegate? cb_onClick_I;
+#pragma warning disable 0169
+            static Delegate GetOnClick_IHandler ()
+            {
+                if (cb_onClick_I == null)
+                    cb_onClick_I = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPI_V) n_OnClick_I);
+                return cb_onClick_I;
+            }
+
+            static void n_OnClick_I (IntPtr jnienv, IntPtr native__this, int position)
+            {
+                IOnImageClickListener __this = global::Java.Lang.Object.GetObject<IOnImageClickListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+                __this.OnClick (position);
+            }
+#pragma warning restore 0169
+
+            IntPtr id_onClick_I;
+            public unsafe void OnClick (int position)
+            {
+                if (id_onClick_I == IntPtr.Zero)
+                    id_onClick_I = JNIEnv.GetMethodID (class_ref, "onClick", "(I)V");
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (position);
+                JNIEnv.CallVoidMethod (Handle, id_onClick_I, __args);
+            }
+        }
+
+        /// <summary>
+        /// Called on a long click. The Java method is onClick, like the short click's.
+        /// </summary>
+        [global::Android.Runtime.Register ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageLongClickListener", "", "Com.Brivelia.Scrollgalleryview.ScrollGalleryView/IOnImageLongClickListenerInvoker")]
+        public interface IOnImageLongClickListener : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
+        {
+            [global::Android.Runtime.Register ("onClick", "(I)V", "GetOnClick_IHandler:Com.Brivelia.Scrollgalleryview.ScrollGalleryView/IOnImageLongClickListenerInvoker, ScrollGalleryView")]
+            void OnClick (int position);
+        }
+
+        [global::Android.Runtime.Register ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageLongClickListener", DoNotGenerateAcw=true)]
+        internal class IOnImageLongClickListenerInvoker : global::Java.Lang.Object, IOnImageLongClickListener {
+
+            static readonly JniPeerMembers _members = new XAPeerMembers ("com/brivelia/scrollgalleryview/ScrollGalleryView$OnImageLongClickListener", typeof (IOnImageLongClickListenerInvoker));
+
+            static IntPtr java_class_ref {
+                get { return _members.JniPeerType.PeerReference.Handle; }
+            }
+
+            public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+                get { return _members; }
+            }
+
+            protected override IntPtr ThresholdClass {
+                get { return class_ref; }
+            }
+
+            protected override global::System.Type ThresholdType {
+                get { return _members.ManagedPeerType; }
+            }
+
+            IntPtr class_ref;
+
+            static IntPtr Validate (IntPtr handle)
+            {
+                if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+                    throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+                            JNIEnv.GetClassNameFromInstance (handle), "com.brivelia.scrollgalleryview.ScrollGalleryView.OnImageLongClickListener"));
+                return handle;
+            }
+
+            protected override void Dispose (bool disposing)
+            {
+                if (this.class_ref != IntPtr.Zero)
+                    JNIEnv.DeleteGlobalRef (this.class_ref);
+                this.class_ref = IntPtr.Zero;
+                base.Dispose (disposing);
+            }
+
+            public IOnImageLongClickListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+            {
+                IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+                class_ref = JNIEnv.NewGlobalRef (local_ref);
+                JNIEnv.DeleteLocalRef (local_ref);
+            }
+
+            static Delegate? cb_onClick_I;
+#pragma warning disable 0169
+            static Delegate GetOnClick_IHandler ()
+            {
+                if (cb_onClick_I == null)
+                    cb_onClick_I = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPI_V) n_OnClick_I);
+                return cb_onClick_I;
+            }
+
+            static void n_OnClick_I (IntPtr jnienv, IntPtr native__this, int position)
+            {
+                IOnImageLongClickListener __this = global::Java.Lang.Object.GetObject<IOnImageLongClickListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+                __this.OnClick (position);
+            }
+#pragma warning restore 0169
+
+            IntPtr id_onClick_I;
+            public unsafe void OnClick (int position)
+            {
+                if (id_onClick_I == IntPtr.Zero)
+                    id_onClick_I = JNIEnv.GetMethodID (class_ref, "onClick", "(I)V");
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (position);
+                JNIEnv.CallVoidMethod (Handle, id_onClick_I, __args);
+            }
+        }
+
+        static readonly JniPeerMembers _members = new XAPeerMembers ("com/brivelia/scrollgalleryview/ScrollGalleryView", typeof (ScrollGalleryView));
+
+        internal static new nint class_ref {
+            get {
+                return _members.JniPeerType.PeerReference.Handle;
+            }
+        }
+
+        public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+            get {
+                return _members;
+            }
+        }
+
+        protected override nint ThresholdClass {
+            get { return _members.JniPeerType.PeerReference.Handle; }
+        }
+
+        protected override global::System.Type ThresholdType {
+            get { return _members.ManagedPeerType; }
+        }
+
+        protected ScrollGalleryView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='com.brivelia.scrollgalleryview']/class[@name='ScrollGalleryView']/constructor[@name='ScrollGalleryView' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+        [global::Android.Runtime.RegisterAttribute (".ctor", "(Landroid/content/Context;)V", "")]
+        public unsafe ScrollGalleryView (global::Android.Content.Context context) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            try {
+                JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
+                SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
+            } finally {
+                GC.KeepAlive (context);
+            }
+        }
+
+    }
+}
