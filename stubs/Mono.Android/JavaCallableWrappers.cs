@@ -140,10 +140,10 @@ namespace Java.Interop {
 		// javac, run inside the JVM, writes the class into the folder on the JVM's class path.
 		static void Compile (string name, string source)
 		{
-			string file = Path.Combine (JNIEnv.PeerClassDir, name + ".java");
-			File.WriteAllText (file, source);
 			IntPtr tools = JNIEnv.FindGlobalClass ("javax/tools/ToolProvider");
 			IntPtr compiler = JNIEnv.CallStaticObject (tools, JNIEnv.Id (ref get_compiler, "javax/tools/ToolProvider", "getSystemJavaCompiler", "()Ljavax/tools/JavaCompiler;", true), null);
+			string file = Path.Combine (JNIEnv.PeerClassDir, name + ".java");
+			File.WriteAllText (file, source);
 			IntPtr args = JNIEnv.NewArray (new[] { "-nowarn", "-d", JNIEnv.PeerClassDir, "-cp", JNIEnv.ClassPath, file });
 			JValue* a = stackalloc JValue [4] { default, default, default, new JValue (args) };
 			int status = JNIEnv.CallInt (compiler, IntPtr.Zero, JNIEnv.Id (ref run, "javax/tools/Tool", "run", "(Ljava/io/InputStream;Ljava/io/OutputStream;Ljava/io/OutputStream;[Ljava/lang/String;)I"), a);

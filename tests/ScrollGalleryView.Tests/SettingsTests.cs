@@ -1,7 +1,7 @@
 using Com.Brivelia.Scrollgalleryview.Builder;
 using Xunit;
 
-namespace ScrollGalleryView.Tests {
+namespace ScrollGalleryViewTests {
 	public class SettingsTests {
 		[Fact]
 		public void BuilderGivesSettingsThatReadAndWriteThroughJava ()
