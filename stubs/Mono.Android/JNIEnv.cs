@@ -196,9 +196,9 @@ namespace Android.Runtime {
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => CallObject (jobject, IntPtr.Zero, jmethod, parms);
 
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => CallBoolean (jobject, IntPtr.Zero, jmethod, parms);
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => CallBoolean (jobject, IntPtr.Zero, jmethod, null);
 
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => CallInt (jobject, IntPtr.Zero, jmethod, parms);
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => CallInt (jobject, IntPtr.Zero, jmethod, null);
 
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => CallVoid (jobject, IntPtr.Zero, jmethod, parms);
 

@@ -42,7 +42,7 @@ namespace Java.Interop {
 				bound = bound.BaseType;
 			string name = "P" + Regex.Replace (type.FullName, @"\W", "_");
 			var interfaces = type.GetInterfaces ().Select (i => i.GetCustomAttribute<RegisterAttribute> (false)?.Name).Where (n => n != null);
-			var java = new StringBuilder ($"package mono;\npublic class {name} extends {JavaName (Binding (bound).Name)}");
+			var java = new StringBuilder ($"package mono;\n@SuppressWarnings(\"unchecked\")\npublic class {name} extends {JavaName (Binding (bound).Name)}");
 			if (interfaces.Any ())
 				java.Append (" implements ").Append (string.Join (", ", interfaces.Select (JavaName)));
 			java.Append (" {\n");
