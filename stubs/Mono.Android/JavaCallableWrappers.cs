@@ -48,8 +48,8 @@ namespace Java.Interop {
 			java.Append (" {\n");
 			foreach (var ctor in bound.GetConstructors (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
 				if (ctor.GetCustomAttribute<RegisterAttribute> () is RegisterAttribute r) {
-					var ps = JavaTypes (r.Signature).SkipLast (1).Select ((t, i) => $"{t} p{i}");
-					java.Append ($"public {name}({string.Join (", ", ps)}) {{ super({string.Join (", ", ps.Select ((p, i) => $"p{i}"))}); }}\n");
+					var (declared, passed) = Parameters (JavaTypes (r.Signature));
+					java.Append ($"public {name}({declared}) {{ super({passed}); }}\n");
 				}
 			}
 			var natives = new List<(string name, string signature, Delegate handler)> ();
@@ -57,11 +57,10 @@ namespace Java.Interop {
 				if (natives.Any (n => n.name == reg.Name && n.signature == reg.Signature))
 					continue;
 				var types = JavaTypes (reg.Signature);
-				var ps = types.SkipLast (1).Select ((t, i) => $"{t} p{i}");
-				string args = string.Join (", ", ps.Select ((p, i) => $"p{i}"));
+				var (declared, passed) = Parameters (types);
 				string result = types [^1];
-				java.Append ($"public {result} {reg.Name}({string.Join (", ", ps)}) {{ {(result == "void" ? "" : "return ")}n_{reg.Name}({args}); }}\n");
-				java.Append ($"private native {result} n_{reg.Name}({string.Join (", ", ps)});\n");
+				java.Append ($"public {result} {reg.Name}({declared}) {{ {(result == "void" ? "" : "return ")}n_{reg.Name}({passed}); }}\n");
+				java.Append ($"private native {result} n_{reg.Name}({declared});\n");
 				natives.Add ((reg.Name, reg.Signature, Handler (reg.Connector, declaring)));
 			}
 			Compile (name, java.Append ("}\n").ToString ());
@@ -110,6 +109,13 @@ namespace Java.Interop {
 		}
 
 		static string JavaName (string jniName) => jniName.Replace ('/', '.').Replace ('$', '.');
+
+		// "T0 p0, T1 p1" and "p0, p1", for the parameters of JavaTypes' result.
+		static (string, string) Parameters (List<string> types)
+		{
+			var names = types.SkipLast (1).Select ((t, i) => $"p{i}").ToList ();
+			return (string.Join (", ", names.Select ((n, i) => $"{types [i]} {n}")), string.Join (", ", names));
+		}
 
 		// The Java types of a JNI method signature: the parameters, then the result.
 		static List<string> JavaTypes (string signature)
