@@ -126,7 +126,7 @@ namespace Java.Interop {
 	// Which managed type stands for a Java class: the [Register]ed binding classes of every loaded
 	// assembly, and the packages that the assemblies' __TypeRegistrations add.
 	public static class TypeManager {
-		static readonly Dictionary<string, Type> types = new Dictionary<string, Type> ();
+		internal static readonly Dictionary<string, Type> types = new Dictionary<string, Type> ();
 		static readonly Dictionary<string, Converter<string, Type>[]> packages = new Dictionary<string, Converter<string, Type>[]> ();
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
 

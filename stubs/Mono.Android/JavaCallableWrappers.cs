@@ -64,6 +64,9 @@ namespace Java.Interop {
 				natives.Add ((reg.Name, reg.Signature, Handler (reg.Connector, declaring)));
 			}
 			Compile (name, java.Append ("}\n").ToString ());
+			// Java may still hold the peer after its managed object is disposed: it is wrapped anew.
+			lock (TypeManager.types)
+				TypeManager.types ["mono/" + name] = type;
 			IntPtr kls = JNIEnv.FindGlobalClass ("mono/" + name);
 			var methods = stackalloc IntPtr [natives.Count * 3];
 			for (int i = 0; i < natives.Count; i++) {

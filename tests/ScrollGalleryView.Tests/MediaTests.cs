@@ -24,6 +24,8 @@ namespace ScrollGalleryViewTests {
 			Assert.Same (info, info.SetLoader (other));
 			Assert.Same (other, info.Loader);
 			Assert.Null (MediaInfo.MediaLoader (loader).Description);
+			other.Dispose ();
+			Assert.Throws<MissingMethodException> (() => info.Loader.IsImage);
 		}
 
 		[Fact]
