@@ -50,22 +50,22 @@ namespace Com.Brivelia.Scrollgalleryview
         /// library build changes them only after those callers are recompiled.
         /// </summary>
         [global::Android.Runtime.RegisterAttribute ("APPLICATION_ID")]
-        public const string ApplicationId = (string) "com.brivelia.scrollgalleryview";
+        public const string ApplicationId = "com.brivelia.scrollgalleryview";
 
         [global::Android.Runtime.RegisterAttribute ("BUILD_TYPE")]
-        public const string BuildType = (string) "release";
+        public const string BuildType = "release";
 
         [global::Android.Runtime.RegisterAttribute ("DEBUG")]
-        public const bool Debug = (bool) false;
+        public const bool Debug = false;
 
         [global::Android.Runtime.RegisterAttribute ("FLAVOR")]
-        public const string Flavor = (string) "";
+        public const string Flavor = "";
 
         [global::Android.Runtime.RegisterAttribute ("VERSION_CODE")]
-        public const int VersionCode = (int) 15;
+        public const int VersionCode = 15;
 
         [global::Android.Runtime.RegisterAttribute ("VERSION_NAME")]
-        public const string VersionName = (string) "1.2.8";
+        public const string VersionName = "1.2.8";
 
         // Metadata.xml XPath constructor path: /api/package[@name='com.brivelia.scrollgalleryview']/class[@name='BuildConfig']
         [global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
@@ -125,22 +125,22 @@ namespace Com.Brivelia.Scrollgalleryview
         /// here breaks lookups without any compile error.
         /// </summary>
         [global::Android.Runtime.RegisterAttribute ("IMAGE")]
-        public const string Image = (string) "image";
+        public const string Image = "image";
 
         [global::Android.Runtime.RegisterAttribute ("IS_LOCKED")]
-        public const string IsLocked = (string) "isLocked";
+        public const string IsLocked = "isLocked";
 
         [global::Android.Runtime.RegisterAttribute ("IS_VIDEO")]
-        public const string IsVideo = (string) "isVideo";
+        public const string IsVideo = "isVideo";
 
         [global::Android.Runtime.RegisterAttribute ("POSITION")]
-        public const string Position = (string) "position";
+        public const string Position = "position";
 
         [global::Android.Runtime.RegisterAttribute ("URL")]
-        public const string Url = (string) "url";
+        public const string Url = "url";
 
         [global::Android.Runtime.RegisterAttribute ("ZOOM")]
-        public const string Zoom = (string) "zoom";
+        public const string Zoom = "zoom";
     }
 }
 
@@ -539,7 +539,7 @@ namespace Com.Brivelia.Scrollgalleryview
 
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
                 SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);

@@ -72,7 +72,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// GetObjectClass returns a local reference, which is valid only for the current native
 			// frame. It is promoted to a global reference, and the local one is freed so it does
 			// not fill the local reference table.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}

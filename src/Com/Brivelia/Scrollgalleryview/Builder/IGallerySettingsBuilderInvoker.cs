@@ -63,7 +63,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			// The class reference is promoted to a global one so it outlives this native frame,
 			// and the local one is then freed.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
