@@ -308,8 +308,7 @@ namespace Com.Brivelia.Scrollgalleryview
             var loader = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Loader.IMediaLoader> (native_loader, JniHandleOwnership.DoNotTransfer);
             // A Java caller expects a fresh local reference, so the managed result is converted
             // into one.
-            IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetLoader (loader));
-            return __ret;
+            return JNIEnv.ToLocalJniHandle (__this.SetLoader (loader));
         }
 #pragma warning restore 0169
 

@@ -83,8 +83,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? url = JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Video (url, placeholderViewId));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Video (url, placeholderViewId));
 		}
 #pragma warning restore 0169
 
@@ -128,8 +127,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Image (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Image (p0));
 		}
 #pragma warning restore 0169
 
@@ -151,8 +149,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Image (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Image (p0, p1));
 		}
 #pragma warning restore 0169
 
@@ -196,8 +193,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.BasicMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::System.Collections.Generic.IList<string>? p0 = JavaList<string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer)!;
-			IntPtr __ret = JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.ToLocalJniHandle (__this.Images (p0));
-			return __ret;
+			return JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.ToLocalJniHandle (__this.Images (p0));
 		}
 #pragma warning restore 0169
 

@@ -84,8 +84,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.MediaInfo media = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.MediaInfo> (native_media, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Add (media));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Add (media));
 		}
 
 		/// <summary>
@@ -136,8 +135,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// The incoming java.util.List is wrapped as an IList without taking ownership of the
 			// reference.
 			global::System.Collections.Generic.IList<global::Com.Brivelia.Scrollgalleryview.MediaInfo> medias = global::Android.Runtime.JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.FromJniHandle (native_medias, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Add (medias));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Add (medias));
 		}
 
 		static Delegate GetAdd_Ljava_util_List_Handler ()
@@ -176,8 +174,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Build returns a ScrollGalleryView, which is handed back to Java as a new local
 			// reference.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Build ());
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Build ());
 		}
 
 		static Delegate GetBuildHandler ()
@@ -214,8 +211,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageClickListener onImageClickListener = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageClickListener> (native_onImageClickListener, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnImageClickListener (onImageClickListener));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.OnImageClickListener (onImageClickListener));
 		}
 
 		static Delegate GetOnImageClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageClickListener_Handler ()
@@ -248,8 +244,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageLongClickListener onImageLongClickListener = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageLongClickListener> (native_onImageLongClickListener, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnImageLongClickListener (onImageLongClickListener));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.OnImageLongClickListener (onImageLongClickListener));
 		}
 
 		static Delegate GetOnImageLongClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageLongClickListener_Handler ()
@@ -281,8 +276,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GalleryBuilderImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings settings = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings> (native_settings, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Settings (settings));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Settings (settings));
 		}
 
 		static Delegate GetSettings_Lcom_brivelia_scrollgalleryview_builder_GallerySettings_Handler ()

@@ -102,8 +102,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			[Register ("getThumbnailSize", "()I", "GetGetThumbnailSizeHandler")]
 			get {
 				try {
-					var __r = _members.InstanceMethods.InvokeVirtualInt32Method ("getThumbnailSize.()I", this, null);
-					return __r;
+					return _members.InstanceMethods.InvokeVirtualInt32Method ("getThumbnailSize.()I", this, null);
 				} finally {
 				}
 			}
@@ -163,8 +162,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			[Register ("isZoomEnabled", "()Z", "GetIsZoomEnabledHandler")]
 			get {
 				try {
-					var __r = _members.InstanceMethods.InvokeVirtualBooleanMethod ("isZoomEnabled.()Z", this, null);
-					return __r;
+					return _members.InstanceMethods.InvokeVirtualBooleanMethod ("isZoomEnabled.()Z", this, null);
 				} finally {
 				}
 			}

@@ -99,8 +99,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.MediaInfo p0 = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.MediaInfo> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Add (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Add (p0));
 		}
 #pragma warning restore 0169
 
@@ -118,8 +117,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			// The builder Java returns is wrapped with TransferLocalRef, so the returned wrapper
 			// owns that local reference, whether it is this object or another.
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_add_Lcom_brivelia_scrollgalleryview_MediaInfo_, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_add_Lcom_brivelia_scrollgalleryview_MediaInfo_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_add_Ljava_util_List_;
@@ -137,8 +135,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// The Java list handle is wrapped without taking ownership, so the caller keeps its
 			// reference.
 			global::System.Collections.Generic.IList<global::Com.Brivelia.Scrollgalleryview.MediaInfo> p0 = global::Android.Runtime.JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Add (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Add (p0));
 		}
 #pragma warning restore 0169
 
@@ -184,8 +181,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			if (id_build == IntPtr.Zero)
 				id_build = JNIEnv.GetMethodID (class_ref, "build", "()Lcom/brivelia/scrollgalleryview/ScrollGalleryView;");
 			// Takes no arguments, so the call uses the overload without an argument array.
-			global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_onImageClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageClickListener_;
@@ -201,8 +197,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageClickListener p0 = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageClickListener> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnImageClickListener (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.OnImageClickListener (p0));
 		}
 #pragma warning restore 0169
 
@@ -215,8 +210,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// Listener implementations must derive from Java.Lang.Object, or this cast throws
 			// InvalidCastException. A null listener is passed as Java null.
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_onImageClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageClickListener_, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_onImageClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageClickListener_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_onImageLongClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageLongClickListener_;
@@ -232,8 +226,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageLongClickListener p0 = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.ScrollGalleryView.IOnImageLongClickListener> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnImageLongClickListener (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.OnImageLongClickListener (p0));
 		}
 #pragma warning restore 0169
 
@@ -246,8 +239,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// Follows the same rule as the tap listener: the implementation must derive from
 			// Java.Lang.Object, and null is passed as Java null.
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_onImageLongClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageLongClickListener_, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_onImageLongClickListener_Lcom_brivelia_scrollgalleryview_ScrollGalleryView_OnImageLongClickListener_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_settings_Lcom_brivelia_scrollgalleryview_builder_GallerySettings_;
@@ -263,8 +255,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings p0 = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Settings (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Settings (p0));
 		}
 #pragma warning restore 0169
 
@@ -277,8 +268,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			// Null settings are passed as Java null, and nothing here checks how the Java builder
 			// handles that.
 			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_settings_Lcom_brivelia_scrollgalleryview_builder_GallerySettings_, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGalleryBuilder> (JNIEnv.CallObjectMethod (Handle, id_settings_Lcom_brivelia_scrollgalleryview_builder_GallerySettings_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 	}

@@ -91,8 +91,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 				id_build = JNIEnv.GetMethodID (class_ref, "build", "()Lcom/brivelia/scrollgalleryview/builder/GallerySettings;");
 			// The settings come back through TransferLocalRef, so the wrapper owns the local
 			// reference from the call.
-			global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.GallerySettings> (JNIEnv.CallObjectMethod (Handle, id_build), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_enableZoom_Z;
@@ -122,8 +121,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			JValue* __args = stackalloc JValue [1];
 			// The bool is sent over as a JNI boolean.
 			__args [0] = new JValue (p0);
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder> (JNIEnv.CallObjectMethod (Handle, id_enableZoom_Z, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder> (JNIEnv.CallObjectMethod (Handle, id_enableZoom_Z, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_thumbnailSize_I;
@@ -154,8 +152,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			JValue* __args = stackalloc JValue [1];
 			// The size has no range check here, so zero or negative values reach Java as given.
 			__args [0] = new JValue (p0);
-			global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder __ret = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder> (JNIEnv.CallObjectMethod (Handle, id_thumbnailSize_I, __args), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IGallerySettingsBuilder> (JNIEnv.CallObjectMethod (Handle, id_thumbnailSize_I, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 	}

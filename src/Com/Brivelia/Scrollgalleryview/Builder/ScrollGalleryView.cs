@@ -116,8 +116,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Image (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Image (p0));
 		}
 
 		public unsafe global::Com.Brivelia.Scrollgalleryview.MediaInfo Image (string p0)
@@ -153,8 +152,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 			global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Image (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Image (p0, p1));
 		}
 
 		public unsafe global::Com.Brivelia.Scrollgalleryview.MediaInfo Image (string p0, string p1)
@@ -222,8 +220,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IList<string> p0 = global::Android.Runtime.JavaList<string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.ToLocalJniHandle (__this.Images (p0));
-			return __ret;
+			return JavaList<global::Com.Brivelia.Scrollgalleryview.MediaInfo>.ToLocalJniHandle (__this.Images (p0));
 		}
 
 		public unsafe global::System.Collections.Generic.IList<global::Com.Brivelia.Scrollgalleryview.MediaInfo> Images (global::System.Collections.Generic.IList<string> p0)
@@ -252,8 +249,7 @@ namespace Com.Brivelia.Scrollgalleryview.Builder {
 		{
 			global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper __this = global::Java.Lang.Object.GetObject<global::Com.Brivelia.Scrollgalleryview.Builder.IMediaHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Video (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.Video (p0, p1));
 		}
 
 		public unsafe global::Com.Brivelia.Scrollgalleryview.MediaInfo Video (string p0, int p1)
